@@ -110,7 +110,7 @@ namespace MoveUC100.Tests
             Click("btnMoveXAxis", "tbMoveX", "50");
             Click("btnMoveXAxis", "tbMoveX", "20");
             WaitFor(() => Green("tbStatRun"));
-            WaitFor(() => X.StartsWith("4"));
+            WaitFor(() => double.Parse(X) > 20.5);
             WaitFor(() => !Green("tbStatRun"));
             Assert.Equal("20.0000", X);
         }
