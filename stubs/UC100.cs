@@ -65,7 +65,7 @@ namespace MoveUC100
             public int HomeAxis = -1;
             /// <summary>The part that follows this one in the same buffer entry (the back-off).</summary>
             public Move Then;
-            public double Start;
+            public double Start, Duration;
             public double[] From, To;
         }
 
@@ -271,19 +271,20 @@ namespace MoveUC100
                     move.Start = simulated;
                     move.From = (double[])machine.Clone();
                     move.To = new double[6];
+                    double length = 0;
                     for (int axis = 0; axis < 6; axis++)
+                    {
                         move.To[axis] = (move.Target[axis] ?? move.From[axis]) + move.Shift[axis];
+                        length += Math.Pow(move.To[axis] - move.From[axis], 2);
+                    }
+                    move.Duration = Math.Sqrt(length) / move.Velocity;
                 }
-                double length = 0;
-                for (int axis = 0; axis < 6; axis++)
-                    length += Math.Pow(move.To[axis] - move.From[axis], 2);
-                double duration = Math.Sqrt(length) / move.Velocity;
-                double done = duration > 0 ? Math.Min(1, (now - move.Start) / duration) : 1;
+                double done = move.Duration > 0 ? Math.Min(1, (now - move.Start) / move.Duration) : 1;
                 for (int axis = 0; axis < 6; axis++)
                     machine[axis] = move.From[axis] + (move.To[axis] - move.From[axis]) * done;
                 if (done < 1)
                     break;
-                simulated = move.Start + duration;
+                simulated = move.Start + move.Duration;
                 if (move.Then != null)
                     buffer[0] = move.Then;
                 else
