@@ -170,6 +170,7 @@ namespace MoveUC100
                 else
                 {
                     InfoLn("  DeviceInfo (" + ResultStr(result)+ ")");
+                    myUC = -1;
                 }
             }
         }

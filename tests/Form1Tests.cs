@@ -86,6 +86,14 @@ namespace MoveUC100.Tests
             Click("btnSetXAxis");
             Assert.Contains("SetAxisSetting (NotOpen)", Log);
 
+            // The third controller is gone by the time it is chosen: it isn't taken as open.
+            Environment.SetEnvironmentVariable("UC100_DEVICES", "2");
+            devices.SelectedIndex = 2;
+            Assert.Contains("DeviceInfo (NoSuchDevice)", Log);
+            Assert.True(devices.Enabled);
+            Pump(0.3);
+            Assert.Equal("---", X);
+
             devices.SelectedIndex = 1;
             Assert.Contains("serial 100002, device UC100" + Environment.NewLine + "  Open (Success)", Log);
             Assert.False(devices.Enabled);
