@@ -203,8 +203,7 @@ namespace MoveUC100
             xaxis.SlaveAxis = 0;
             xaxis.BacklashOn = false;    // use backlash compensation movements
             xaxis.BacklashDist = 0.0; // distance for backlash compensation movement
-            // 150 * 1.2 = 180.
-            xaxis.CompAccel = (double)(xaxis.MaxAccel * 1.2); //  acceleration for backlash compensation movement
+            xaxis.CompAccel = xaxis.MaxAccel * 1.2; //  acceleration for backlash compensation movement
             // Enable pin settings
             xaxis.EnablePin = 0;      // no enable pin, -1 = not used
             xaxis.EnablePinNeg = false;
