@@ -115,8 +115,8 @@ namespace MoveUC100
             cmbDevices.Items.Clear();
             tbHomePos.Text = HomeOffset.ToString();
             cbHomePos.Checked = WriteHomeOffset;
-            tbMoveX.Text = (MoveX).ToString();
-            tbMoveXRelative.Text = (MoveXRelative).ToString();
+            tbMoveX.Text = MoveX.ToString();
+            tbMoveXRelative.Text = MoveXRelative.ToString();
             cbMoveXRelativeRev.Checked = MoveXRelativeRev;
 
             int deviceCnt = 0;
