@@ -370,8 +370,7 @@ namespace MoveUC100
         private string ResultStr(int returnval)
         {
             // A code with no named member prints as its number.
-            UC100.ReturnVal res = (UC100.ReturnVal)returnval;
-            return res.ToString();
+            return ((UC100.ReturnVal)returnval).ToString();
         }
         #endregion
     }
