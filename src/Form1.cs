@@ -104,7 +104,7 @@ namespace MoveUC100
         }
         #endregion
 
-        #region Metrhods
+        #region Methods
 
         private void Init()
         {
